@@ -1,0 +1,20 @@
+using System;
+using JetBrains.Annotations;
+
+namespace Selvovan.Standoff.Core
+{
+	public class EventPublisher
+	{
+		public static void Publish<T>([NotNull] T @event) where T : BaseEvent
+		{
+		}
+
+		public static void Subscribe<T>([NotNull] Action<T> handler) where T : BaseEvent
+		{
+		}
+
+		public static void Unsubscribe<T>([NotNull] Action<T> handler) where T : BaseEvent
+		{
+		}
+	}
+}
