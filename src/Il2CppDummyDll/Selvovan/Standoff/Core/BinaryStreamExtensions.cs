@@ -1,3 +1,4 @@
+using System;
 using Selvovan.NetCode.Serialization.Serializers;
 
 namespace Selvovan.Standoff.Core
@@ -6,7 +7,8 @@ namespace Selvovan.Standoff.Core
 	{
 		public static byte[] ToArray(this BinaryStream binaryStream)
 		{
-			byte[] result = null;
+			byte[] result = new byte[binaryStream.Length];
+			Array.Copy(binaryStream.GetBuffer(), result, result.Length);
 			return result;
 		}
 	}
