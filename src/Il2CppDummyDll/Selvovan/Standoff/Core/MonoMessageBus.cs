@@ -5,7 +5,7 @@ namespace Selvovan.Standoff.Core
 {
 	public class MonoMessageBus : MonoBehaviour, IMessageBus
 	{
-		private readonly IMessageBus _messageBus;
+		private readonly IMessageBus _messageBus = new MessageBus(Debug.LogException, false);
 
 		private static MonoMessageBus _instance;
 
@@ -13,25 +13,33 @@ namespace Selvovan.Standoff.Core
 		{
 			get
 			{
-				MonoMessageBus result = null;
+				if (_instance == null)
+				{
+					new GameObject(nameof(MonoMessageBus)).AddComponent<MonoMessageBus>();
+				}
+				MonoMessageBus result = _instance;
 				return result;
 			}
 		}
 
 		private void Awake()
 		{
+			_instance = this;
 		}
 
 		public void Publish<T>(T message)
 		{
+			_messageBus.Publish(message);
 		}
 
 		public void Subscribe<T>(Action<T> handler)
 		{
+			_messageBus.Subscribe(handler);
 		}
 
 		public void Unsubscribe<T>(Action<T> handler)
 		{
+			_messageBus.Unsubscribe(handler);
 		}
 	}
 }
