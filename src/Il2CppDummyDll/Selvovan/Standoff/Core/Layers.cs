@@ -95,31 +95,31 @@ namespace Selvovan.Standoff.Core
 
 		public static int GetBulletOrDefaultLayerMask()
 		{
-			int result = 0;
+			int result = UseBulletLayer ? BulletLayerMask : DefaultLayerMask;
 			return result;
 		}
 
 		public static int GetDynamicOcclusionOrDefaultMask()
 		{
-			int result = 0;
+			int result = UseDynamicOcclusionLayer ? DynamicOcclusionMask : DefaultLayerMask;
 			return result;
 		}
 
 		public static string GetBulletOrDefaultLayerName()
 		{
-			string result = null;
+			string result = UseBulletLayer ? BulletLayerName : DefaultLayerName;
 			return result;
 		}
 
 		public static string GetDynamicOcclusionOrDefaultLayerName()
 		{
-			string result = null;
+			string result = UseDynamicOcclusionLayer ? DynamicOcclusionLayerName : DefaultLayerName;
 			return result;
 		}
 
 		public static string GetVisibilityObstructorOrDynamicOcclusionLayerName()
 		{
-			string result = null;
+			string result = UseDynamicOcclusionLayerAsVisibilityObstructorLayer ? DynamicOcclusionLayerName : VisibilityObstructorLayerName;
 			return result;
 		}
 	}
