@@ -95,32 +95,27 @@ namespace Selvovan.Standoff.Core
 
 		public static int GetBulletOrDefaultLayerMask()
 		{
-			int result = UseBulletLayer ? BulletLayerMask : DefaultLayerMask;
-			return result;
+			return UseBulletLayer ? BulletLayerMask : DefaultLayerMask;
 		}
 
 		public static int GetDynamicOcclusionOrDefaultMask()
 		{
-			int result = UseDynamicOcclusionLayer ? DynamicOcclusionMask : DefaultLayerMask;
-			return result;
+			return UseDynamicOcclusionLayer ? DynamicOcclusionMask : DefaultLayerMask;
 		}
 
 		public static string GetBulletOrDefaultLayerName()
 		{
-			string result = UseBulletLayer ? BulletLayerName : DefaultLayerName;
-			return result;
+			return UseBulletLayer ? BulletLayerName : DefaultLayerName;
 		}
 
 		public static string GetDynamicOcclusionOrDefaultLayerName()
 		{
-			string result = UseDynamicOcclusionLayer ? DynamicOcclusionLayerName : DefaultLayerName;
-			return result;
+			return UseDynamicOcclusionLayer ? DynamicOcclusionLayerName : DefaultLayerName;
 		}
 
 		public static string GetVisibilityObstructorOrDynamicOcclusionLayerName()
 		{
-			string result = UseDynamicOcclusionLayerAsVisibilityObstructorLayer ? DynamicOcclusionLayerName : VisibilityObstructorLayerName;
-			return result;
+			return UseDynamicOcclusionLayerAsVisibilityObstructorLayer ? DynamicOcclusionLayerName : VisibilityObstructorLayerName;
 		}
 	}
 }

@@ -101,14 +101,12 @@ namespace Selvovan.Standoff.Core
 
 			public bool HasActions()
 			{
-				bool result = actions.Count > removed.Count;
-				return result;
+				return actions.Count > removed.Count;
 			}
 
 			public bool HasAction(Action<T> action)
 			{
-				bool result = actions.Contains(action) && !removed.Contains(action);
-				return result;
+				return actions.Contains(action) && !removed.Contains(action);
 			}
 
 			private void Invoke(T value)

@@ -17,8 +17,7 @@ namespace Selvovan.Standoff.Core
 				{
 					new GameObject(nameof(MonoMessageBus)).AddComponent<MonoMessageBus>();
 				}
-				MonoMessageBus result = _instance;
-				return result;
+				return _instance;
 			}
 		}
 
